@@ -12,13 +12,13 @@ namespace cnkis
 
         public string Tome(string tmpstr)
         {
-            string str10 = dll.Pub.myname;
+            string keyText = dll.Pub.myname;
             if (tmpstr.Trim() == "")
             {
                 return "";
             }
             string str = null;
-            byte[] bytes = getbyte(str10);
+            byte[] bytes = getbyte(keyText);
 
 
             try
@@ -47,14 +47,14 @@ namespace cnkis
         public string Toming(string tmpstr)
         {
 
-            string str10 = cnkis.dll.Pub.myname;
+            string keyText = cnkis.dll.Pub.myname;
             if (tmpstr.Trim() == "")
             {
                 return "";
             }
             string str = null;
             byte[] b = null;
-            byte[] bytes = getbyte(str10);
+            byte[] bytes = getbyte(keyText);
             try
             {
                 b = System.Convert.FromBase64String(tmpstr);
